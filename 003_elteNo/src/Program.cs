@@ -6,6 +6,16 @@ namespace elteNo
     using System.Collections.Generic;
     using System.Windows.Forms;
 
+    public static class Program
+    {
+        [STAThread]
+        public static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new frmTest());
+        }
+    }
+
     /// <summary>
     /// Saved with XmlSerializer, so public read/write properties round-trip and the parameterless
     /// constructor is required.

@@ -14,3 +14,10 @@ public delegate void SearchCanceledDelegate(FileSearcher Sender);
 public delegate void SearchWorkDelegate(int DirectoriesCount, int FilesCount);
 
 #endregion EventHandlers Definitions
+
+namespace MediaInfoProvider
+{
+	public class FileSearcher
+	{
+	}
+}

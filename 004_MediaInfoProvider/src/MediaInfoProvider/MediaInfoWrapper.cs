@@ -341,4 +341,27 @@ namespace MediaInfoProvider
 		public string Tagged_Date						=string.Empty;
 		public string Encryption						=string.Empty;
 	}
+
+	/// <summary>
+	/// The essentials of a media file, kept by binary serialization of MediaFileInfo.
+	/// </summary>
+	[Serializable()]
+	public class MediaFileInfoEssential
+	{
+		public string FileName							=string.Empty;
+	}
+}
+
+namespace MediaInfoProvider.Shell32Info
+{
+	using System;
+
+	/// <summary>
+	/// What the Windows shell tells of a media file.
+	/// </summary>
+	[Serializable()]
+	public class MediaFileInfoShell32
+	{
+		public string FileName							=string.Empty;
+	}
 }

@@ -19,5 +19,9 @@ namespace MediaInfoProvider
 		/// </summary>
 		Pls				= 0x30,
 	}
+
+	public class PlayList
+	{
+	}
 	#endregion PlayList Manager Definition
 }
