@@ -2,7 +2,9 @@
 // the work on to NuGet's LibVLCSharp over Debian's libvlc, with only the members VLCPlayerControl calls.
 // Times and lengths are in microseconds, as the control reads them.
 using System;
+using System.Drawing;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using LibVLCSharp.Shared;
 
 namespace VideoLan
@@ -52,12 +54,23 @@ namespace VideoLan
         }
 
         /// <summary>
-        /// A player that draws into the window behind handle (an X11 window id under Mono).
+        /// A player that draws into the window behind handle (an X11 window id under Mono). libVLC on Windows
+        /// draws in a window of its own that it makes inside handle, above that window's other children, while
+        /// it has a video output; Debian's libvlc draws straight into the X11 window, under its children. So
+        /// the video gets such a child window here, shown while libVLC has a video output.
         /// </summary>
         public VlcMediaPlayer NewMediaPlayer(IntPtr handle)
         {
             MediaPlayer player = new MediaPlayer(libVLC);
-            player.XWindow = (uint)handle.ToInt64();
+            Panel video = new Panel { Dock = DockStyle.Fill, BackColor = Color.Black, Visible = false };
+            Control.FromHandle(handle).Controls.Add(video);
+            video.BringToFront();
+            player.XWindow = (uint)video.Handle.ToInt64();
+            player.Vout += (s, e) =>
+            {
+                if (video.IsHandleCreated && !video.IsDisposed)
+                    video.BeginInvoke(new Action(() => video.Visible = e.Count > 0));
+            };
             return new VlcMediaPlayer(player);
         }
 
