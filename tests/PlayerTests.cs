@@ -48,7 +48,7 @@ namespace elteNo.Tests
                 Assert.True(WaitFor(() => player.PlayerState == VlcState.VLC_PLAYING, 5000));
                 Assert.False(play.Enabled);
                 Label time = Find<Label>(player, "lblProgressText");
-                Assert.True(WaitFor(() => player.Position > 0.3 && time.Text.StartsWith("00:00:00.") && time.Text != "00:00:00.000 / 00:00:05.000", 3000), time.Text);
+                Assert.True(WaitFor(() => player.Position > 0.3 && !time.Text.StartsWith("00:00:00.000"), 3000), time.Text);
                 Assert.EndsWith(" / 00:00:05.000", time.Text);
 
                 player.Play_Pause();
