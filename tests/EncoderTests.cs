@@ -22,14 +22,16 @@ namespace elteNo.Tests
         public void ConvertRaisesDurationProgressAndCompleted_BadInputEndsInError()
         {
             string output = Path.Combine(Path.GetTempPath(), "elteNo-test-convert.mkv");
-            MediaTask task = Task(TestMedia.Clip(5), output);
+            // -re reads the clip at its own pace, so the encoder reports progress before the end.
+            MediaTask task = Task(TestMedia.Clip(5), output, "-re ");
             FFmpegEncoderWrapper encoder = new FFmpegEncoderWrapper();
             int foundDuration = -1, progressCount = 0;
+            bool partWay = false;
             string error = null;
             ProcessState completedState = ProcessState.NotStarted;
             ManualResetEvent completed = new ManualResetEvent(false);
             encoder.OnFoundDuration += (pos, dur, pct, mt) => foundDuration = dur;
-            encoder.OnProgress += (pos, dur, pct, mt) => progressCount++;
+            encoder.OnProgress += (pos, dur, pct, mt) => { progressCount++; if (pos > 0 && pos < dur) partWay = true; };
             encoder.OnError += (err, mt) => error = err;
             encoder.OnCompleted += (pos, dur, pct, mt) => { completedState = mt.ProcessState; completed.Set(); };
 
@@ -37,6 +39,7 @@ namespace elteNo.Tests
             Assert.True(completed.WaitOne(60000));
             Assert.Equal(5, foundDuration);
             Assert.True(progressCount > 0);
+            Assert.True(partWay);
             Assert.Equal(ProcessState.Completed, completedState);
             Assert.Equal(ProcessState.Completed, task.ProcessState);
             Assert.Null(error);

@@ -467,8 +467,9 @@ namespace evteTec
         }
         /// <summary>
         /// Reads the value after the last '=' before "bitrate=" and drops its final three
-        /// characters. So "time=12.34 bitrate=" gives 12, while "time=00:00:12.34" fails to parse
-        /// and gives 0. Exceptions propagate to ConvertIt.
+        /// characters, then reads what is left as whole seconds or as hours:minutes:seconds. So
+        /// "time=12.34 bitrate=" gives 12 and "time=00:01:02.34" gives 62. Exceptions propagate
+        /// to ConvertIt.
         /// </summary>
         private int ExtractPosition(string str)
         {
@@ -477,7 +478,11 @@ namespace evteTec
             str = str.Substring(str.LastIndexOf("="));
             str = str.Remove(0, 1).Trim();
             str = str.Remove(str.Length - 3);
-            int.TryParse(str, out position);
+            foreach (string part in str.Split(':'))
+            {
+                int value; int.TryParse(part, out value);
+                position = position * 60 + value;
+            }
             // Grows Duration so Position never exceeds it, which keeps PositionPct at or below
             // 100.
             if (position > Duration) duration = position;            
