@@ -110,6 +110,18 @@ namespace elteNo.Tests
                 list.ItemsRemove(list.Items[1]);
                 Assert.True(bars[1].IsDisposed);
                 Assert.Equal(new[] { bars[0], bars[2] }, list.Controls.OfType<ProgressBarEx>());
+
+                // After a removal a new item gets a bar of its own; after a sort ItemsRemove disposes the removed item's bar.
+                ListViewItem d = new ListViewItem(new[] { "d", "40" });
+                list.ItemsAdd(d);
+                Control dBar = list.GetEmbeddedControl(1, d.Index);
+                Assert.Equal(new[] { bars[0], bars[2], dBar }, list.Controls.OfType<ProgressBarEx>());
+                list.Sort(new ColumnClickEventArgs(0));
+                list.Sort(new ColumnClickEventArgs(0));
+                Assert.Equal(0, d.Index);
+                list.ItemsRemove(d);
+                Assert.True(dBar.IsDisposed);
+                Assert.Equal(new[] { bars[0], bars[2] }, list.Controls.OfType<ProgressBarEx>());
                 list.ItemsClear();
                 Assert.Empty(list.Controls.OfType<ProgressBarEx>());
                 Assert.Empty(list.Items);

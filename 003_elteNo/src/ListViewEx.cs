@@ -32,7 +32,7 @@ namespace elteNo
         /// <summary>
         /// A struct, so foreach gives copies and a field changed on the loop variable is not
         /// stored. Row is the item index at add time and is not updated after a sort or a removal;
-        /// GetEmbeddedControl matches on Row, while positioning uses Item.
+        /// GetEmbeddedControl and positioning go by Item, the row's present item.
         /// </summary>
         struct EmbeddedControl
         {
@@ -495,7 +495,7 @@ namespace elteNo
             // Returns the first match, or null if none.
             foreach (EmbeddedControl embeddedControl in embeddedControls)
             {
-                if (embeddedControl.Row == row && embeddedControl.Column == col)
+                if (embeddedControl.Item.Index == row && embeddedControl.Column == col)
                     return embeddedControl.Control;
             }
             return null;
