@@ -17,13 +17,21 @@ namespace ComponentFactory.Krypton.Toolkit
     public enum ButtonStyle { Standalone }
 
     /// <summary>
-    /// A plain palette: the system window colours.
+    /// A plain palette of system colours. The player's seek bar sets its panels apart by style:
+    /// a dark track (52), its filled part in the highlight colour (56), the strip around it (66).
+    /// The other panel styles the files use keep a panel's own colour; the rest get the window colour.
     /// </summary>
     public class PaletteProfessionalSystem
     {
         public Color GetBackColor1(PaletteBackStyle style, PaletteState state)
         {
-            return SystemColors.Window;
+            switch ((int)style)
+            {
+                case 52: return SystemColors.ControlDark;
+                case 56: return SystemColors.Highlight;
+                case 48: case 66: case (int)PaletteBackStyle.HeaderSecondary: return SystemColors.Control;
+                default: return SystemColors.Window;
+            }
         }
 
         public Color GetContentShortTextColor1(PaletteContentStyle style, PaletteState state)
@@ -56,7 +64,14 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonPanel : Panel, ISupportInitialize
     {
         public PaletteMode PaletteMode { get; set; }
-        public PaletteBackStyle PanelBackStyle { get; set; }
+        private PaletteBackStyle panelBackStyle;
+
+        public PaletteBackStyle PanelBackStyle
+        {
+            get { return panelBackStyle; }
+            set { panelBackStyle = value; BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(value, PaletteState.Normal); }
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
