@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using evteTec;
 using Xunit;
@@ -44,6 +45,8 @@ namespace elteNo.Tests
             Assert.Equal(ProcessState.Completed, task.ProcessState);
             Assert.Null(error);
             Assert.True(new FileInfo(output).Length > 0);
+            // The encoder has exited, so there is no process left for Abort or PauseResume.
+            Assert.Equal(0, task.ProcessId);
 
             // An input that does not exist: OnError, then OnCompleted with Error, and the old output is gone.
             completed.Reset();
@@ -55,6 +58,26 @@ namespace elteNo.Tests
             Assert.Equal(ProcessState.Error, task.ProcessState);
             Assert.Equal("Unidentified Error!", task.ProcessError);
             Assert.False(File.Exists(output));
+            Assert.Equal(0, task.ProcessId);
+
+            // Without the encoder the job still ends: OnError with the failure, then OnCompleted with Error.
+            string encoderFile = FFmpegEncoderWrapper.FileNameConverter;
+            File.Move(encoderFile, encoderFile + ".away");
+            try
+            {
+                completed.Reset();
+                error = null;
+                task = Task(TestMedia.Clip(5), output);
+                encoder.Start(task);
+                Assert.True(completed.WaitOne(10000));
+            }
+            finally
+            {
+                File.Move(encoderFile + ".away", encoderFile);
+            }
+            Assert.NotNull(error);
+            Assert.Equal(ProcessState.Error, completedState);
+            Assert.Equal(ProcessState.Error, task.ProcessState);
         }
 
         [Fact]
@@ -64,10 +87,13 @@ namespace elteNo.Tests
             // -re reads the clip at its own pace, so the conversion runs for about 5 s.
             MediaTask task = Task(TestMedia.Clip(5), output, "-re ");
             FFmpegEncoderWrapper encoder = new FFmpegEncoderWrapper();
-            ManualResetEvent progress = new ManualResetEvent(false), aborted = new ManualResetEvent(false);
-            // The worker is held in its first progress event until Abort has returned: released, it reports the
-            // killed encoder as "Unidentified Error!" and sets the task to Error, racing Abort's Stopped.
+            ManualResetEvent progress = new ManualResetEvent(false), aborted = new ManualResetEvent(false), errored = new ManualResetEvent(false);
+            // The worker is held in its first progress event until Abort has returned, then goes on to find the
+            // encoder killed: that is no error, and the task stays Stopped.
             encoder.OnProgress += (pos, dur, pct, mt) => { if (!progress.WaitOne(0)) { progress.Set(); aborted.WaitOne(10000); } };
+            encoder.OnError += (err, mt) => errored.Set();
+            // Abort before any Start stops nothing and throws nothing.
+            new FFmpegEncoderWrapper().Abort(task);
 
             encoder.Start(task);
             Assert.True(progress.WaitOne(30000));
@@ -83,6 +109,8 @@ namespace elteNo.Tests
             Assert.Throws<System.ArgumentException>(() => Process.GetProcessById(pid));
             Assert.False(File.Exists(output));
             Assert.Equal(ProcessState.Stopped, state);
+            Assert.False(errored.WaitOne(3000));
+            Assert.Equal(ProcessState.Stopped, task.ProcessState);
         }
 
         [Fact]
@@ -96,6 +124,17 @@ namespace elteNo.Tests
                 // The test pattern is opaque; the placeholder is a blank, fully transparent bitmap.
                 Assert.Equal(255, shot.GetPixel(160, 120).A);
             }
+
+            // A clip with a long description, which the encoder writes to stderr line by line (about 300 KB).
+            string described = Path.Combine(Path.GetTempPath(), "elteNo-test-described.mkv");
+            string comment = string.Join("\n", Enumerable.Range(0, 3000).Select(i => "Line " + i + " of the description."));
+            using (Process p = Process.Start(new ProcessStartInfo("ffmpeg", string.Format("-y -loglevel error -i \"{0}\" -c copy -metadata comment=\"{1}\" \"{2}\"", task.MIFile.Path, comment, described)) { UseShellExecute = false }))
+                p.WaitForExit();
+            task.MIFile.Path = described;
+            System.Threading.Tasks.Task<Image> describedShot = System.Threading.Tasks.Task.Run(() => FFmpegEncoderWrapper.ExtractScreenshot(task, 1));
+            Assert.True(describedShot.Wait(30000));
+            using (Bitmap shot = new Bitmap(describedShot.Result))
+                Assert.Equal(255, shot.GetPixel(160, 120).A);
 
             task.MIFile.Path = Path.Combine(Path.GetTempPath(), "elteNo-test-missing.mp4");
             using (Bitmap none = new Bitmap(FFmpegEncoderWrapper.ExtractScreenshot(task, 1)))

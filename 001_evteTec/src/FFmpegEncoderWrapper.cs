@@ -47,8 +47,8 @@ namespace evteTec
             System.Threading.Thread convertT = new System.Threading.Thread(new System.Threading.ThreadStart(ConvertIt));
             convertT.IsBackground = true;            
             duration = 0; position = 0;
-            convertT.Start();
             mediaTask.ProcessState = ProcessState.Started; 
+            convertT.Start();
         }
 
         private void ConvertIt()
@@ -81,7 +81,8 @@ namespace evteTec
                 string sInput;
                 if (P.Start())
                 {
-                    // A non-zero ProcessId is what Abort and PauseResume treat as a running job.
+                    // A non-zero ProcessId is what Abort and PauseResume treat as a running job. It
+                    // goes back to 0 when the job completes.
                     mediaTask.ProcessId = P.Id;
                     sReaderSO = P.StandardOutput;
                     sReaderSE = P.StandardError; bool suc = false;
@@ -113,14 +114,15 @@ namespace evteTec
                         }
                     }
                     P.WaitForExit();
-                    // Without the summary line the job is an error. The message passed on is then
-                    // always "Unidentified Error!", which also guarantees the list is non-empty.
+                    // Without the summary line the job is an error, unless Abort stopped it. The
+                    // message passed on is then always "Unidentified Error!", which also guarantees
+                    // the list is non-empty.
                     if (!suc)
                     {
                         isError = true;
                         sLstErrors.Add("Unidentified Error!");
                     }
-                    if (isError)
+                    if (isError && mediaTask.ProcessState != ProcessState.Stopped)
                     {
                         OnErrorFire(sLstErrors[sLstErrors.Count - 1], mediaTask);
                         OnCompletedFire(position, mediaTask, ProcessState.Error);
@@ -130,6 +132,9 @@ namespace evteTec
             catch (Exception e)
             {
                 System.Diagnostics.Trace.WriteLine("From ffmpeg: " + e.Message);
+                // A job that fails to run, as when the encoder cannot be started, ends in Error.
+                OnErrorFire(e.Message, mediaTask);
+                OnCompletedFire(position, mediaTask, ProcessState.Error);
             }            
             finally
             {
@@ -149,6 +154,9 @@ namespace evteTec
                 try
                 {
                     Process P = Process.GetProcessById(mediaTask.ProcessId);
+                    // Stopped before the kill, so the worker does not report the killed encoder as
+                    // an error.
+                    mediaTask.ProcessState = ProcessState.Stopped;
                     P.Kill();                    
                     // Waiting for exit first releases the encoder's hold on the output file before
                     // it is deleted.
@@ -163,7 +171,7 @@ namespace evteTec
             // The Stopped events fire even when nothing was running. OnCompletedFire with position
             // 0 also sets duration to 0.
             duration = 0; position = 0;
-            if (mtItem != null)
+            if (mtItem != null && mediaTask != null)
             {
                 mediaTask.ProcessId = 0;
                 mediaTask.ProcessState = ProcessState.Stopped;
@@ -200,6 +208,8 @@ namespace evteTec
         private static extern uint SuspendThread(IntPtr hThread);
         [DllImport("kernel32.dll")]
         private static extern int ResumeThread(IntPtr hThread);
+        [DllImport("kernel32.dll")]
+        private static extern bool CloseHandle(IntPtr hObject);
 
         private void SuspendProcess(int PID)
         {
@@ -219,6 +229,7 @@ namespace evteTec
                 // threads running.
                 if (pOpenThread == IntPtr.Zero) { break; };
                 SuspendThread(pOpenThread);
+                CloseHandle(pOpenThread);
             }
         }
         public void ResumeProcess(int PID)
@@ -231,6 +242,7 @@ namespace evteTec
                 IntPtr pOpenThread = OpenThread(ThreadAccess.SUSPEND_RESUME, false, (uint)T.Id);
                 if (pOpenThread == IntPtr.Zero) { break; };
                 ResumeThread(pOpenThread);
+                CloseHandle(pOpenThread);
             }
         }
 
@@ -272,7 +284,9 @@ namespace evteTec
                 {
                     if (P.Start())
                     {
-                        // Waits with no timeout.
+                        // stderr is read to its end first, so the encoder never blocks on a full
+                        // pipe. Then waits with no timeout.
+                        P.StandardError.ReadToEnd();
                         P.WaitForExit();
                         if (File.Exists(flvScreenshotFile))
                         {
@@ -296,13 +310,14 @@ namespace evteTec
                 if (File.Exists(flvScreenshotFile))
                 {
                     // Image.FromFile keeps the file locked until disposed. Copying the image into
-                    // memory lets the temp file be deleted below. The MemoryStream is left open
-                    // because the image returned by FromStream reads from it.
+                    // memory lets the temp file be deleted below. The MemoryStream is left open,
+                    // and rewound, because the image returned by FromStream reads from it.
                     imageTmp = Image.FromFile(flvScreenshotFile);
                     System.IO.Stream stream = new System.IO.MemoryStream();
                     try { imageTmp.Save(stream, imageTmp.RawFormat); }
                     catch { }
                     imageTmp.Dispose();
+                    stream.Position = 0;
                     image = Image.FromStream(stream);
                 }
             }
@@ -379,6 +394,7 @@ namespace evteTec
                 mtItem.ProgressMax   = duration;
                 mtItem.ProgressValue = position;
                 mtItem.ProcessState  = processState;
+                mtItem.ProcessId     = 0;
             }
             if (null != this.onCompleted)
             {
