@@ -19,6 +19,13 @@ namespace elteNo.Tests
 
             Assert.True(new OutputParameter("s", "READONLY, x, \"320x240 (QVGA)\"").ReadOnly);
 
+            // The options list may come first; the fields are read from what follows it.
+            OutputParameter optionsFirst = new OutputParameter("vcodec", "{\"xvid\", \"h264 (AVC)\"}, READONLY, x, \"h264 (AVC)\"");
+            Assert.Equal(new[] { "xvid", "h264" }, optionsFirst.ValueOptions);
+            Assert.True(optionsFirst.ReadOnly);
+            Assert.Equal("x", optionsFirst.Unknown);
+            Assert.Equal("libx264", optionsFirst.Value);
+
             OutputParameter tooFew = new OutputParameter("s", "0, x");
             Assert.Equal(string.Empty, tooFew.Value);
             Assert.Equal(string.Empty, tooFew.Caption);

@@ -18,11 +18,12 @@ namespace evteTec
         public OutputParameter(string ID, string s)
             : this()
         {
-            // Kept before parsing because both SetValueOptions and SetValue read originalString.
+            // Kept before parsing because SetValueOptions reads originalString. SetValue reads what
+            // is left once the options are taken out.
             originalString = s;
 
-            SetValueOptions();
-            SetValue();
+            s = SetValueOptions();
+            SetValue(s);
             // ID has to be set before VerifyParameter, because both checks key on it.
             id = ID;
             VerifyParameter();
@@ -105,9 +106,9 @@ namespace evteTec
         /// Value "320x240" and ValueInfo "(QVGA)". With fewer fields Value stays empty, so no
         /// caption is assigned.
         /// </summary>
-        private void SetValue()
+        private void SetValue(string s)
         {
-            string[] vals = originalString.Split(',');
+            string[] vals = s.Split(',');
             if (vals.Length > 2)
             {
                 vals = TrimValues(vals);
@@ -148,7 +149,8 @@ namespace evteTec
         }
         /// <summary>
         /// Only the first '{' and the first '}' count. If '}' comes first, no options are read.
-        /// Each option loses its "(…)" note, so {"a (x)", "b"} yields ["a", "b"].
+        /// Each option loses its "(…)" note, so {"a (x)", "b"} yields ["a", "b"]. Returns the string
+        /// without the list and the comma that parts it from the fields.
         /// </summary>
         private string SetValueOptions()
         {
@@ -158,7 +160,7 @@ namespace evteTec
             if (start >= 0 && end >= 0 && end >= start)
             { 
                 string strValueOptions = s.Substring(start, (end - start) + 1);
-                s = s.Replace(strValueOptions, string.Empty);
+                s = s.Replace(strValueOptions, string.Empty).Trim().Trim(',');
                 strValueOptions = strValueOptions.Trim().TrimStart(new Char[] { '{' }).TrimEnd(new Char[] { '}' });
                 string[] values = strValueOptions.Split(',');
                 for (int i = 0; i < values.Length; i++)
