@@ -54,6 +54,16 @@ namespace elteNo.Tests
                 player.Play_Pause();
                 Assert.True(WaitFor(() => player.PlayerState == VlcState.VLC_PAUSED, 5000));
                 Assert.True(play.Enabled);
+
+                // ReInit drops the clip and the player; a new player loads and plays the clip again.
+                player.ReInit();
+                Assert.False(player.MovieLoaded);
+                MediaTask again = new MediaTask();
+                again.MIFile.Path = task.MIFile.Path;
+                player.MediaTask = again;
+                Assert.True(player.MovieLoaded);
+                play.PerformClick();
+                Assert.True(WaitFor(() => player.PlayerState == VlcState.VLC_PLAYING, 5000));
                 // libVLC's threads that ran the events must end before xunit unloads the test domain.
                 player.VlcMediaPlayer.Dispose();
             }

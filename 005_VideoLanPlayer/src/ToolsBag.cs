@@ -56,11 +56,11 @@ namespace VideoLan.Player
             long lBase = (long)Math.Pow(1024, Suffix.Length-1);
             foreach (string word in Suffix)
             {
-                // Takes the largest unit the value exceeds: 1,572,864 gives "1.50 MB".
-                if (bytes > lBase) return string.Format("{0:##.00} {1}", (decimal)bytes / lBase, word);
+                // Takes the largest unit the value reaches: 1,572,864 gives "1.50 MB".
+                if (bytes >= lBase) return string.Format("{0:##.00} {1}", (decimal)bytes / lBase, word);
                 lBase /= 1024;
             }
-            // Reached only for values of 1 or less.
+            // Reached only for values below 1.
             return "0 B";
         }
     }

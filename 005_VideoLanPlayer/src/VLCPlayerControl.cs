@@ -64,7 +64,8 @@ namespace VideoLan.Player
         }
         /// <summary>
         /// Stops playback and detaches every handler before disposing the media and player, so no
-        /// handler runs against a disposed player. Then it runs Init again.
+        /// handler runs against a disposed player. Both are dropped, and Init then creates a new
+        /// player; a file has to be assigned again.
         /// </summary>
         public void ReInit()
         {
@@ -79,8 +80,11 @@ namespace VideoLan.Player
 
                 if (vlcMedia != null)
                     vlcMedia.Dispose();
+                vlcMedia = null;
+                fileName = String.Empty;
 
                 vlcMediaPlayer.Dispose();
+                vlcMediaPlayer = null;
             }
             Init();
         }
@@ -206,14 +210,27 @@ namespace VideoLan.Player
                     }
                     catch
                     {
-                        // On failure the client and player are dropped and rebuilt by Init, then
-                        // the same path is assigned again. fileName is cleared first so that the
-                        // comparison above lets the retry through.
+                        // On failure the client and player are disposed and rebuilt by Init, then
+                        // the same path is assigned again, once: a retry that fails too is not
+                        // retried. fileName is cleared first so that the comparison above lets the
+                        // retry through.
                         this.fileName = String.Empty;
-                        vlcMediaPlayer = null;
-                        vlc = null;
-                        Init();
-                        FileName = value;
+                        if (!fileNameRetrying)
+                        {
+                            fileNameRetrying = true;
+                            try
+                            {
+                                if (vlcMediaPlayer != null)
+                                    vlcMediaPlayer.Dispose();
+                                if (vlc != null)
+                                    vlc.Dispose();
+                                vlcMediaPlayer = null;
+                                vlc = null;
+                                Init();
+                                FileName = value;
+                            }
+                            finally { fileNameRetrying = false; }
+                        }
                     }
                 }
 
@@ -655,6 +672,7 @@ namespace VideoLan.Player
         private evteTec.MediaTask mediaTask = new evteTec.MediaTask();
         [XmlIgnore()]
         private string fileName = String.Empty;
+        private bool fileNameRetrying = false;
         private VlcMedia vlcMedia = null;
         private VlcState playerState = VlcState.VLC_NOTHING;
         private double position = 0;

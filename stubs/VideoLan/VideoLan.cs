@@ -40,7 +40,7 @@ namespace VideoLan
         public VlcState NewState { get; private set; }
     }
 
-    public class VideoLanClient
+    public class VideoLanClient : IDisposable
     {
         private readonly LibVLC libVLC;
 
@@ -82,6 +82,11 @@ namespace VideoLan
             Media media = new Media(libVLC, path, FromType.FromPath);
             Task.Run(() => media.Parse(MediaParseOptions.ParseLocal)).Wait();
             return new VlcMedia(media);
+        }
+
+        public void Dispose()
+        {
+            libVLC.Dispose();
         }
     }
 
