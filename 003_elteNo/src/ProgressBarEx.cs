@@ -86,9 +86,10 @@ namespace elteNo
         {
             get
             {
-                // This is how many inner steps one caller unit covers: with ProgressMax 100 the
-                // factor is 100. A ProgressMax of zero throws DivideByZeroException.
-                decimal factor = decimal.Divide(10000, this.ProgressMax);
+                // This is how many inner steps one caller unit covers: with ProgressMin 0 and
+                // ProgressMax 100 the factor is 100. A ProgressMax equal to ProgressMin throws
+                // DivideByZeroException.
+                decimal factor = decimal.Divide(10000, this.ProgressMax - this.ProgressMin);
 
                 return factor;
             }
@@ -100,11 +101,11 @@ namespace elteNo
             {
                 progressValue = value;
 
-                // Example: value 37.5 with max 100 gives 0.375 * 10000 = 3750. Truncation means
-                // green appears only when the value reaches ProgressMax; 99.999 gives 9999 and
-                // stays blue. Convert.ToInt32 throws OverflowException if the ratio is far above
-                // one.
-                int newValue = Convert.ToInt32(Math.Truncate(decimal.Divide(progressValue, this.ProgressMax) * 10000));
+                // Example: value 37.5 with min 0 and max 100 gives 0.375 * 10000 = 3750, as does
+                // 68.75 with min 50 and max 100. Truncation means green appears only when the value
+                // reaches ProgressMax; 99.999 gives 9999 and stays blue. Convert.ToInt32 throws
+                // OverflowException if the ratio is far above one.
+                int newValue = Convert.ToInt32(Math.Truncate(decimal.Divide(progressValue - this.ProgressMin, this.ProgressMax - this.ProgressMin) * 10000));
                 ProgressBarExCtrl.Value = newValue;
 
                 ProgressShowColor();
