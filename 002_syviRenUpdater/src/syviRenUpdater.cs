@@ -12,7 +12,7 @@ using System.ComponentModel;
 namespace syviRen.Updater {
 	[Serializable]
 	public class syviRenUpdater {
-		private static string updateURLBase = "http://www.syviren.example/downloads/";
+		private static string updateURLBase = "https://www.syviren.example/downloads/";
 		private static string updateExe = "elteNoInstall.exe";
 		private static string updateXml = "elteNoInstall.xml";
 
@@ -170,6 +170,11 @@ namespace syviRen.Updater {
 		}
 
 		private void CheckForUpdatesCompleted(Object sender, AsyncCompletedEventArgs e) {
+			((WebClient)sender).Dispose();
+			if ((e.Error != null) && CheckForUpdatesForsed) {
+				MessageBox.Show(e.Error.Message, ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				CheckForUpdatesForsed = false;
+			}
 			string urlDownloadFile = CheckForUpdatesConfirm();
 			if (urlDownloadFile != string.Empty) {
 				OnCheckForUpdatesFinishedFire(true);
@@ -183,7 +188,8 @@ namespace syviRen.Updater {
 		private string CheckForUpdatesConfirm() {
 			string urlDownloadFile = string.Empty;
 			syviRenUpdater updater = syviRenUpdater.LoadFromFile(CheckForUpdates_XML_FileName);
-			if (updater.productVersion.CompareTo(this.ProductVersion) > 0) {
+			Version remoteVersion, localVersion;
+			if (Version.TryParse(updater.productVersion, out remoteVersion) && Version.TryParse(this.ProductVersion, out localVersion) && (remoteVersion > localVersion)) {
 				string message = string.Format("A {0} update is available.\r\n\r\nYour version:\t{1}\r\nCurrent version:\t{2}\r\n\r\nDo you want to install the lastest version?\r\n", this.ApplicationName, this.ProductVersion, updater.productVersion);
 				if (MessageBox.Show(message, ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 					urlDownloadFile = updater.UpdateURLExe;
