@@ -35,7 +35,6 @@ namespace syviRen.Updater {
 		}
 
 		public static bool UpdateTempFileNameDelete() {
-			bool success = false;
 			string FileName = UpdateRegistry.UpdateTempFileNameGet();
 			if (File.Exists(FileName)) {
 				try {
@@ -43,8 +42,7 @@ namespace syviRen.Updater {
 				}
 				catch (Exception) { }
 			}
-			success = (!File.Exists(FileName));
-			return (success);
+			return (!File.Exists(FileName));
 		}
 	}
 

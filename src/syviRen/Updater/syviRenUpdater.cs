@@ -44,24 +44,18 @@ namespace syviRen.Updater {
 		[XmlIgnore]
 		public string UpdateURLExe {
 			get {
-				string ret = updateURLExe;
 				Uri uri;
-				Uri UpdateUri = new Uri(UpdateURLBase);
-				Uri.TryCreate(UpdateUri, UpdateExe, out uri);
-				ret = uri.AbsoluteUri;
-				return (ret);
+				Uri.TryCreate(new Uri(UpdateURLBase), UpdateExe, out uri);
+				return (uri.AbsoluteUri);
 			}
 			set { updateURLExe = value; }
 		}
 		[XmlIgnore]
 		public string UpdateURLXml {
 			get {
-				string ret = updateURLXml;
 				Uri uri;
-				Uri UpdateUri = new Uri(UpdateURLBase);
-				Uri.TryCreate(UpdateUri, UpdateXml, out uri);
-				ret = uri.AbsoluteUri;
-				return (ret);
+				Uri.TryCreate(new Uri(UpdateURLBase), UpdateXml, out uri);
+				return (uri.AbsoluteUri);
 			}
 			set { updateURLXml = value; }
 		}
@@ -137,7 +131,7 @@ namespace syviRen.Updater {
 				}
 			}
 		}
-		protected virtual void DownloadFileCompletedFire(object sender, DownloadProgressChangedEventArgs e) {
+		protected virtual void DownloadProgressChangedFire(object sender, DownloadProgressChangedEventArgs e) {
 			if (downloadProgressChanged != null) downloadProgressChanged(sender, e);
 		}
 
@@ -244,7 +238,7 @@ namespace syviRen.Updater {
 				}
 			}
 		}
-		protected virtual void onDownloadUpdatesFinishedFire(string FileName) {
+		protected virtual void OnDownloadUpdatesFinishedFire(string FileName) {
 			if (onDownloadUpdatesFinished != null) onDownloadUpdatesFinished(this, FileName);
 		}
 
@@ -252,7 +246,7 @@ namespace syviRen.Updater {
 			frmUpdateProgress frmProgress = new frmUpdateProgress();
 			frmProgress.DownloadURL = urlDownloadFile;
 			if ((frmProgress.ShowDialog() == DialogResult.OK) && File.Exists(frmProgress.FileName)) {
-				onDownloadUpdatesFinishedFire(frmProgress.FileName);
+				OnDownloadUpdatesFinishedFire(frmProgress.FileName);
 			}
 			else {
 				CheckForUpdatesEnabled = true;
