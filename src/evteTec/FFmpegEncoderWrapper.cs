@@ -254,22 +254,21 @@ namespace evteTec
                 // Resolved on every call to References.Encoder\EncoderT.exe beside the application
                 // executable.
                 string encoderPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "References.Encoder");
-                string strFull = Path.GetFullPath(Path.Combine(encoderPath, "EncoderT.exe"));
-                return strFull;
+                return Path.GetFullPath(Path.Combine(encoderPath, "EncoderT.exe"));
 
             }
         }
         
         public static string ExtractScreenshotFileName(MediaTask mtItem, int second)
         {
-            string flvScreenshotFileName = string.Empty;
+            string screenshotFileName = string.Empty;
             try
             {
                 // GetTempFileName already creates an empty file, and -y lets the encoder overwrite
                 // it without prompting. Because the file exists, a non-empty return value does not
                 // prove a frame was written.
-                string flvScreenshotFile = System.IO.Path.GetTempFileName();
-                string ffmpegCommand = string.Format("-i \"{0}\" -y -r 1 -f image2 -ss {1} -t 1 \"{2}\"", mtItem.MIFile.Path, second, flvScreenshotFile);
+                string screenshotFile = System.IO.Path.GetTempFileName();
+                string ffmpegCommand = string.Format("-i \"{0}\" -y -r 1 -f image2 -ss {1} -t 1 \"{2}\"", mtItem.MIFile.Path, second, screenshotFile);
 
                 ProcessStartInfo pSI = new ProcessStartInfo(FileNameConverter, ffmpegCommand);
                 pSI.CreateNoWindow = true;
@@ -288,9 +287,9 @@ namespace evteTec
                         // pipe. Then waits with no timeout.
                         P.StandardError.ReadToEnd();
                         P.WaitForExit();
-                        if (File.Exists(flvScreenshotFile))
+                        if (File.Exists(screenshotFile))
                         {
-                            flvScreenshotFileName = flvScreenshotFile;
+                            screenshotFileName = screenshotFile;
                         }
                         P.Close();
                     }
@@ -298,21 +297,21 @@ namespace evteTec
                 catch { }
             }
             catch { }
-            return flvScreenshotFileName;
+            return screenshotFileName;
         }
         public static Image ExtractScreenshot(MediaTask mtItem, int second)
         {
             Image image = null;
             Image imageTmp = null;
-            string flvScreenshotFile = ExtractScreenshotFileName(mtItem, second);
+            string screenshotFile = ExtractScreenshotFileName(mtItem, second);
             try
             {
-                if (File.Exists(flvScreenshotFile))
+                if (File.Exists(screenshotFile))
                 {
                     // Image.FromFile keeps the file locked until disposed. Copying the image into
                     // memory lets the temp file be deleted below. The MemoryStream is left open,
                     // and rewound, because the image returned by FromStream reads from it.
-                    imageTmp = Image.FromFile(flvScreenshotFile);
+                    imageTmp = Image.FromFile(screenshotFile);
                     System.IO.Stream stream = new System.IO.MemoryStream();
                     try { imageTmp.Save(stream, imageTmp.RawFormat); }
                     catch { }
@@ -322,9 +321,9 @@ namespace evteTec
                 }
             }
             catch { }
-            if (File.Exists(flvScreenshotFile))
+            if (File.Exists(screenshotFile))
             {
-                try { File.Delete(flvScreenshotFile); }
+                try { File.Delete(screenshotFile); }
                 catch { }
             }
             // Never returns null; any failure gives the placeholder image.
@@ -475,8 +474,8 @@ namespace evteTec
                 int.TryParse(seconds, out totalSeconds);
                 int mins; int.TryParse(minutes, out mins);
                 totalSeconds += mins * 60;
-                int.TryParse(hours, out mins);
-                totalSeconds += mins * 60 * 60;
+                int hrs; int.TryParse(hours, out hrs);
+                totalSeconds += hrs * 60 * 60;
             }
             catch { totalSeconds = Position+1; }
             return totalSeconds;

@@ -140,12 +140,11 @@ namespace evteTec
         /// </summary>
         private string[] TrimValues(string[] values)
         {
-            String[] vals = values;
-            for (int i = 0; i < vals.Length; i++)
+            for (int i = 0; i < values.Length; i++)
             {
-                vals[i] = vals[i].Trim().Trim(new Char[] { '"' }).Trim();
+                values[i] = values[i].Trim().Trim(new Char[] { '"' }).Trim();
             }
-            return vals;
+            return values;
         }
         /// <summary>
         /// Only the first '{' and the first '}' count. If '}' comes first, no options are read.

@@ -28,15 +28,11 @@ namespace evteTec
         }
         public bool InRange(float value)
         {
-            bool result = false;
-            result = (value >= Min && value <= Max);
-            return result;
+            return (value >= Min && value <= Max);
         }
         public static bool InRange(TimeSpan min, TimeSpan max, TimeSpan value)
         {
-            bool result = false;
-            result = (value.TotalMilliseconds >= min.TotalMilliseconds && value.TotalMilliseconds <= max.TotalMilliseconds);
-            return result;
+            return (value.TotalMilliseconds >= min.TotalMilliseconds && value.TotalMilliseconds <= max.TotalMilliseconds);
         }
         /// <summary>
         /// Clamps to [min, max], so (0, 10, 15) gives 10 and (0, 10, -3) gives 0. With min greater
