@@ -110,15 +110,14 @@ namespace elteNo
         {
             // Any failure, including one during serialization, is shown to the user and reported
             // as false.
-            bool flag = false;
+            bool success = false;
             try
             {
-                System.IO.StreamWriter writer;
-                using (writer = new System.IO.StreamWriter(FileName))
+                using (System.IO.StreamWriter writer = new System.IO.StreamWriter(FileName))
                 {
                     new System.Xml.Serialization.XmlSerializer(typeof(ApplicationSettings)).Serialize(writer, this);
                     writer.Close();
-                    flag = true;
+                    success = true;
                 }
                 // Recorded only after a successful write, so Save keeps targeting the last path
                 // that worked.
@@ -128,7 +127,7 @@ namespace elteNo
             {
                 MessageBox.Show(exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            return flag;
+            return success;
         }
 
         public bool Save()
@@ -247,9 +246,9 @@ namespace elteNo
             this.outputFormats.Clear();
             string folderPath = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(System.Windows.Forms.Application.ExecutablePath));
             folderPath = System.IO.Path.Combine(folderPath, "References.Profiles");
-            foreach (string str2 in System.IO.Directory.GetFiles(folderPath, "*.pf"))
+            foreach (string profileFileName in System.IO.Directory.GetFiles(folderPath, "*.pf"))
             {
-                OutputFormat item = OutputFormat.LoadFromFile(str2);
+                OutputFormat item = OutputFormat.LoadFromFile(profileFileName);
                 this.outputFormats.Add(item);
             }
         }
@@ -349,36 +348,31 @@ namespace elteNo
         /// </summary>
         public bool InputExtentionsIsOK(string fnFileName)
         {
-            bool flag = false;
+            bool isOK = false;
             string extension = System.IO.Path.GetExtension(fnFileName);
-            foreach (string str2 in this.inputExtentions)
+            foreach (string inputExtention in this.inputExtentions)
             {
-                if (str2.Trim().ToLower() == extension.Trim().ToLower())
+                if (inputExtention.Trim().ToLower() == extension.Trim().ToLower())
                 {
-                    flag = true;
+                    isOK = true;
                     break;
                 }
             }
-            return flag;
+            return isOK;
         }
 
         public string InputExtentionsForFileDialog
         {
             get
             {
-                string str2;
                 string str = string.Empty;
-                foreach (string str3 in this.InputExtentions)
+                foreach (string inputExtention in this.InputExtentions)
                 {
                     // Builds a file dialog pattern. ".avi" and ".au" give "*.avi;*.au" once the
                     // trailing ';' is trimmed, and an empty list gives "".
-                    str = str + "*" + str3 + ";";
+                    str = str + "*" + inputExtention + ";";
                 }
-                str2 = str;
-                char[] trimChars = new char[1];
-                trimChars[0] = ';';
-                str2 = str2.Trim(trimChars);
-                return str2;
+                return str.Trim(';');
             }
         }
 
