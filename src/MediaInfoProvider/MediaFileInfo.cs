@@ -20,8 +20,7 @@ namespace MediaInfoProvider
         {
             get
             {
-                MediaFileType mediaFileType = this.mediaFileType;
-                if (mediaFileType == MediaInfoProvider.MediaFileType.Unknown)
+                if (this.mediaFileType == MediaInfoProvider.MediaFileType.Unknown)
                 {
                     this.mediaFileType = this.GetMediaFileType();
                 }
@@ -84,22 +83,13 @@ namespace MediaInfoProvider
         {
             MediaFileInfo clone = (MediaFileInfo) base.MemberwiseClone();
             FieldInfo[] fields = clone.GetType().GetFields();
-            int i = 0;
-            while (true)
+            foreach (FieldInfo field in fields)
             {
-                if (i >= fields.Length)
-                {
-                    break;
-                }
-                FieldInfo field = fields[i];
                 object value = field.GetValue(this);
                 if (value is MediaFileInfo)
                 {
-                    MediaFileInfo member = (MediaFileInfo) value;
-                    MediaFileInfo memberClone = member.DeepClone();
-                    field.SetValue(clone, memberClone);
+                    field.SetValue(clone, ((MediaFileInfo) value).DeepClone());
                 }
-                i++;
             }
             return clone;
         }
@@ -111,35 +101,35 @@ namespace MediaInfoProvider
         /// </summary>
         private MediaFileType GetMediaFileType()
         {
-            MediaFileType chapters = MediaInfoProvider.MediaFileType.Unknown;
+            MediaFileType fileType = MediaInfoProvider.MediaFileType.Unknown;
             if (this.InfoGeneral != null)
             {
                 if (this.InfoGeneral.Chapters_Codec_List.Length > 0)
                 {
-                    chapters = MediaInfoProvider.MediaFileType.Chapters;
+                    fileType = MediaInfoProvider.MediaFileType.Chapters;
                 }
                 if (this.InfoGeneral.Menu_Codec_List.Length > 0)
                 {
-                    chapters = MediaInfoProvider.MediaFileType.Menu;
+                    fileType = MediaInfoProvider.MediaFileType.Menu;
                 }
                 if (this.InfoGeneral.Text_Codec_List.Length > 0)
                 {
-                    chapters = MediaInfoProvider.MediaFileType.Text;
+                    fileType = MediaInfoProvider.MediaFileType.Text;
                 }
                 if (this.InfoGeneral.Image_Codec_List.Length > 0)
                 {
-                    chapters = MediaInfoProvider.MediaFileType.Image;
+                    fileType = MediaInfoProvider.MediaFileType.Image;
                 }
                 if (this.InfoGeneral.Audio_Codec_List.Length > 0)
                 {
-                    chapters = MediaInfoProvider.MediaFileType.Audio;
+                    fileType = MediaInfoProvider.MediaFileType.Audio;
                 }
                 if (this.InfoGeneral.Video_Codec_List.Length > 0)
                 {
-                    chapters = MediaInfoProvider.MediaFileType.Video;
+                    fileType = MediaInfoProvider.MediaFileType.Video;
                 }
             }
-            return chapters;
+            return fileType;
         }
 
         /// <summary>
@@ -192,10 +182,7 @@ namespace MediaInfoProvider
         private ArrayList StringToFilterList(string S)
         {
             ArrayList filters = new ArrayList();
-            string[] parts = S.Split(new char[]
-			{
-				';'
-			});
+            string[] parts = S.Split(';');
             for (int i = 0; i < parts.Length; i++)
             {
                 if (parts[i].Trim() != string.Empty)
