@@ -262,8 +262,7 @@ namespace VideoLan.Player
         }
         private void PositionShowLabel()
         {
-            string s = string.Format("{0} / {1}", ToolsBag.ToTimeString(this.Position), ToolsBag.ToTimeString(this.Duration));
-            this.lblProgressText.Text = s;
+            this.lblProgressText.Text = string.Format("{0} / {1}", ToolsBag.ToTimeString(this.Position), ToolsBag.ToTimeString(this.Duration));
         }
         /// <summary>
         /// The fill width is Position / Duration of the bar width, truncated to whole pixels. For
@@ -277,8 +276,7 @@ namespace VideoLan.Player
                 scalingFactor = (int)(this.Position / this.Duration * this.pnlMovieProgressBack.Width);
             pnlMovieProgressValue.Width = scalingFactor;
             // position arrow
-            int a = (this.pnlMovieProgressValue.Width - (imgProgressArrow.Width / 2) + this.pnlMovieProgressBack.Left);
-            this.imgProgressArrow.Left = a;
+            this.imgProgressArrow.Left = (this.pnlMovieProgressValue.Width - (imgProgressArrow.Width / 2) + this.pnlMovieProgressBack.Left);
         }
         public int IntervalProgress
         {
@@ -367,8 +365,7 @@ namespace VideoLan.Player
         private void EnableControls()
         {
             // enable the buttons as appropirate
-            bool bMovieLoaded = (this.FileName != String.Empty && this.Enabled && this.playerState != VlcState.VLC_ERROR);
-            bMovieLoaded = (this.MovieLoaded && this.Enabled);
+            bool bMovieLoaded = (this.MovieLoaded && this.Enabled);
             this.cmdPlay_FirstFrame.Enabled = bMovieLoaded;
             this.cmdPlay_LastFrame.Enabled = bMovieLoaded;
             this.cmdPlay_NextFrame.Enabled = bMovieLoaded;
@@ -404,9 +401,7 @@ namespace VideoLan.Player
         {
             get
             {
-                double dPos = 0f;
-                dPos = this.position / 1000 / 1000;
-                return dPos;
+                return this.position / 1000 / 1000;
             }
         }
         /// <summary>
@@ -630,7 +625,7 @@ namespace VideoLan.Player
                     int iNewX = 0;
                     iOffsetX = (e.X - this.ProgressArrowMovingMouseCoords.X);
                     iNewX = imgProgressArrow.Location.X + iOffsetX;
-                    System.Drawing.Point flagger = new System.Drawing.Point(iNewX, this.imgProgressArrow.Top);
+                    System.Drawing.Point arrowLocation = new System.Drawing.Point(iNewX, this.imgProgressArrow.Top);
 
                     int iMinX = 0;
                     int iMaxX = 0;
@@ -638,10 +633,10 @@ namespace VideoLan.Player
                     // edges.
                     iMinX = (this.pnlMovieProgressBack.Left - imgProgressArrow.Width / 2);
                     iMaxX = (this.pnlMovieProgressBack.Left + this.pnlMovieProgressBack.Width - imgProgressArrow.Width / 2);
-                    flagger.X = Math.Max(iMinX, flagger.X);
-                    flagger.X = Math.Min(iMaxX, flagger.X);
+                    arrowLocation.X = Math.Max(iMinX, arrowLocation.X);
+                    arrowLocation.X = Math.Min(iMaxX, arrowLocation.X);
 
-                    this.imgProgressArrow.Location = flagger;
+                    this.imgProgressArrow.Location = arrowLocation;
 
                     pnlMovieProgressBack.SuspendLayout();
                     pnlMovieProgressValue.SuspendLayout();
