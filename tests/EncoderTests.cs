@@ -78,6 +78,24 @@ namespace elteNo.Tests
             Assert.NotNull(error);
             Assert.Equal(ProcessState.Error, completedState);
             Assert.Equal(ProcessState.Error, task.ProcessState);
+
+            // The worker aborted right after OnCompleted, as when the caller's program ends there: no error, the
+            // job stays Completed with its output, and OnCompleted came once.
+            FFmpegEncoderWrapper ending = new FFmpegEncoderWrapper();
+            int completedCount = 0;
+            Thread worker = null;
+            ending.OnError += (err, mt) => error = err;
+            ending.OnCompleted += (pos, dur, pct, mt) => { completedCount++; worker = Thread.CurrentThread; completed.Set(); worker.Abort(); };
+            completed.Reset();
+            error = null;
+            task = Task(TestMedia.Clip(5), output);
+            ending.Start(task);
+            Assert.True(completed.WaitOne(60000));
+            Assert.True(worker.Join(10000));
+            Assert.Null(error);
+            Assert.Equal(1, completedCount);
+            Assert.Equal(ProcessState.Completed, task.ProcessState);
+            Assert.True(File.Exists(output));
         }
 
         [Fact]

@@ -132,9 +132,13 @@ namespace evteTec
             catch (Exception e)
             {
                 System.Diagnostics.Trace.WriteLine("From ffmpeg: " + e.Message);
-                // A job that fails to run, as when the encoder cannot be started, ends in Error.
-                OnErrorFire(e.Message, mediaTask);
-                OnCompletedFire(position, mediaTask, ProcessState.Error);
+                // A job whose encoder cannot be started ends in Error. Nothing else here is a failed
+                // job: the worker aborted when the application exits leaves a completed job as it is.
+                if (e is Win32Exception)
+                {
+                    OnErrorFire(e.Message, mediaTask);
+                    OnCompletedFire(position, mediaTask, ProcessState.Error);
+                }
             }            
             finally
             {
